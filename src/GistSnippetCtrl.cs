@@ -1,0 +1,140 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.Design;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+namespace Com.Pelrerio.Gist.SnippetCtrl
+{
+    /// <summary>
+    /// A class represent the snippet control
+    /// </summary>
+    [DefaultProperty("Text"),
+      ToolboxData("<{0}:GistSnippetCtrl runat= \"server\" EnableModiSnippet = 'FALSE'></{0}:GistSnippetCtrl>"),
+      Designer(typeof(SnippetControlDesigner))]
+    public class GistSnippetCtrl : WebControl
+    {
+        /// <summary>
+        /// enum for enable modi snippet
+        /// </summary>
+        public enum EnableModiSnippetenum { TRUE, FALSE }
+
+        /// <summary>
+        /// constructor
+        /// </summary>
+        public GistSnippetCtrl()
+        {
+            // Seeding ViewState with FALSE keeps the getter's ViewState check non-null, but the
+            // value returned comes from the backing field.
+            this.ViewState["EnableModiSnippet"] = EnableModiSnippetenum.FALSE;
+        }
+
+        /// <summary>
+        /// define the Text
+        /// </summary>
+        [Bindable(true),
+        DefaultValue("Design Time snippet control"), 
+        Category("SnippetControl")]
+        public string Text
+        {
+            get
+            {
+                return (string)ViewState["SnippetControl"];
+            }
+            set
+            {
+                ViewState["SnippetControl"] = value;
+            }
+        }
+
+        /// <summary>
+        /// define the enum for enable modified snippet
+        /// </summary>
+        [Bindable(true), DefaultValue(EnableModiSnippetenum.FALSE), Category("SnippetControl")]
+        public EnableModiSnippetenum EnableModiSnippet
+        {
+            get
+            {
+                // The value returned comes from the backing field, not from ViewState, so a value
+                // restored from ViewState on postback is not read back here.
+                if (ViewState["EnableModiSnippet"] == null)
+                    return EnableModiSnippetenum.FALSE;
+                else if (enablemodisnippet == null)
+                    return EnableModiSnippetenum.FALSE;
+                else
+                    return (EnableModiSnippetenum)enablemodisnippet;
+            }
+            set
+            {
+                // Both stores are set together, and RenderContents reads only the backing field.
+                ViewState["EnableModiSnippet"] = value;
+                enablemodisnippet = value;
+
+            }
+
+
+        }
+
+        /// <summary>
+        /// variable of enum enablemodisnippetenum
+        /// </summary>
+        EnableModiSnippetenum? enablemodisnippet = null;
+
+        /// <summary>
+        /// overriding onprerender method
+        /// </summary>
+        /// <param name="e">args</param>
+        protected override void OnPreRender(EventArgs e)
+        {
+            HtmlGenericControl script2 = new HtmlGenericControl("script");
+            script2.Attributes["type"] = "text/javascript";
+            script2.Attributes["src"] = "https://scripts-cdn.example/js/jquery.min.js";
+            // jQuery goes at index 0 and the snippet script at index 1, so both load before any
+            // header script that uses $ or showSnippetBar.
+            Page.Header.Controls.AddAt(0, script2);
+
+            //share the link to common js file from cdn
+            HtmlGenericControl script = new HtmlGenericControl("script");
+            script.Attributes["type"] = "text/javascript";
+            script.Attributes["src"] = "https://snippet-cdn.example/Content/WSLToolbar/Scripts/Snippets/js/sellaza-gist-translation-snippet.min.js";
+            //link the js common file    
+            Page.Header.Controls.AddAt(1, script);      
+
+            HtmlGenericControl script1 = new HtmlGenericControl("script");
+            script1.Attributes["type"] = "text/javascript";
+            script1.InnerText = "$(document).ready ( function () { showSnippetBar();});";
+            // This call is appended after the header's existing controls, so it comes after the
+            // two scripts added above.
+            Page.Header.Controls.Add(script1);
+        }
+
+        /// <summary>
+        /// overriding rendercontents
+        /// </summary>
+        /// <param name="output">object for htmltextwriter</param>
+        protected override void RenderContents(HtmlTextWriter output)
+        {
+            // Because the getter is not used here, a field left null renders no script at all,
+            // while the property would report FALSE.
+            if (enablemodisnippet == EnableModiSnippetenum.TRUE)
+            {
+                output.AddAttribute("type", "text/javascript");
+                output.RenderBeginTag("SCRIPT"); 
+                // The mode is set before showSnippetBar runs, and the header script also calls
+                // showSnippetBar on ready, so the bar is shown twice.
+                output.WriteLine("$(document).ready ( function () { enableModiSnippet(true); showSnippetBar();}); ");
+                output.RenderEndTag();
+            }
+            if (enablemodisnippet == EnableModiSnippetenum.FALSE)
+            {
+                output.AddAttribute("type", "text/javascript");
+                output.RenderBeginTag("SCRIPT"); 
+                output.WriteLine("$(document).ready ( function () { enableModiSnippet(false); showSnippetBar();}); ");
+                output.RenderEndTag(); 
+            }
+        }
+    }
+}
