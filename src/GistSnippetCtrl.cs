@@ -27,8 +27,7 @@ namespace Com.Pelrerio.Gist.SnippetCtrl
         /// </summary>
         public GistSnippetCtrl()
         {
-            // Seeding ViewState with FALSE keeps the getter's ViewState check non-null, but the
-            // value returned comes from the backing field.
+            // ViewState is seeded with FALSE, the property's default.
             this.ViewState["EnableModiSnippet"] = EnableModiSnippetenum.FALSE;
         }
 
@@ -58,30 +57,20 @@ namespace Com.Pelrerio.Gist.SnippetCtrl
         {
             get
             {
-                // The value returned comes from the backing field, not from ViewState, so a value
-                // restored from ViewState on postback is not read back here.
+                // The value is read from ViewState, so a value restored on postback is read back here.
                 if (ViewState["EnableModiSnippet"] == null)
                     return EnableModiSnippetenum.FALSE;
-                else if (enablemodisnippet == null)
-                    return EnableModiSnippetenum.FALSE;
                 else
-                    return (EnableModiSnippetenum)enablemodisnippet;
+                    return (EnableModiSnippetenum)ViewState["EnableModiSnippet"];
             }
             set
             {
-                // Both stores are set together, and RenderContents reads only the backing field.
                 ViewState["EnableModiSnippet"] = value;
-                enablemodisnippet = value;
 
             }
 
 
         }
-
-        /// <summary>
-        /// variable of enum enablemodisnippetenum
-        /// </summary>
-        EnableModiSnippetenum? enablemodisnippet = null;
 
         /// <summary>
         /// overriding onprerender method
@@ -117,9 +106,7 @@ namespace Com.Pelrerio.Gist.SnippetCtrl
         /// <param name="output">object for htmltextwriter</param>
         protected override void RenderContents(HtmlTextWriter output)
         {
-            // Because the getter is not used here, a field left null renders no script at all,
-            // while the property would report FALSE.
-            if (enablemodisnippet == EnableModiSnippetenum.TRUE)
+            if (EnableModiSnippet == EnableModiSnippetenum.TRUE)
             {
                 output.AddAttribute("type", "text/javascript");
                 output.RenderBeginTag("SCRIPT"); 
@@ -128,7 +115,7 @@ namespace Com.Pelrerio.Gist.SnippetCtrl
                 output.WriteLine("$(document).ready ( function () { enableModiSnippet(true); showSnippetBar();}); ");
                 output.RenderEndTag();
             }
-            if (enablemodisnippet == EnableModiSnippetenum.FALSE)
+            if (EnableModiSnippet == EnableModiSnippetenum.FALSE)
             {
                 output.AddAttribute("type", "text/javascript");
                 output.RenderBeginTag("SCRIPT"); 

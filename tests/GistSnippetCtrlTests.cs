@@ -31,6 +31,19 @@ namespace Com.Pelrerio.Gist.SnippetCtrl.Tests
             return output.ToString();
         }
 
+        /// <summary>
+        /// opens the control's view state methods to the test, as a page's postback calls them
+        /// </summary>
+        private class ViewStateCtrl : GistSnippetCtrl
+        {
+            public void Track() { TrackViewState(); }
+            public object Save() { return SaveViewState(); }
+            public void Load(object state) { LoadViewState(state); }
+        }
+
+        /// <summary>
+        /// the page's head gets jQuery, the snippet script and the ready call; the control's body gets the mode call
+        /// </summary>
         [Fact]
         public void PageGetsScriptsInHeadAndModeCallInControl()
         {
@@ -46,6 +59,21 @@ namespace Com.Pelrerio.Gist.SnippetCtrl.Tests
                 string call = mode == GistSnippetCtrl.EnableModiSnippetenum.TRUE ? "enableModiSnippet(true); showSnippetBar();" : "enableModiSnippet(false); showSnippetBar();";
                 Assert.True(html.IndexOf(call) > body, html);
             }
+        }
+
+        /// <summary>
+        /// a mode set in code comes back from view state on postback, and a control with no mode renders FALSE
+        /// </summary>
+        [Fact]
+        public void ModeComesBackOnPostbackAndUnsetModeRendersFalse()
+        {
+            ViewStateCtrl first = new ViewStateCtrl();
+            first.Track();
+            first.EnableModiSnippet = GistSnippetCtrl.EnableModiSnippetenum.TRUE;
+            ViewStateCtrl postedBack = new ViewStateCtrl { ID = "snip" };
+            postedBack.Load(first.Save());
+            Assert.Contains("enableModiSnippet(true); showSnippetBar();", RenderPage(postedBack));
+            Assert.Contains("enableModiSnippet(false); showSnippetBar();", RenderPage(new GistSnippetCtrl { ID = "snip" }));
         }
     }
 }
