@@ -38,7 +38,7 @@ namespace Com.Pelrerio.Gist.SnippetCtrl.Tests
         {
             public void Track() { TrackViewState(); }
             public object Save() { return SaveViewState(); }
-            public void Load(object state) { LoadViewState(state); }
+            public void Restore(object state) { LoadViewState(state); }
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace Com.Pelrerio.Gist.SnippetCtrl.Tests
             first.Track();
             first.EnableModiSnippet = GistSnippetCtrl.EnableModiSnippetenum.TRUE;
             ViewStateCtrl postedBack = new ViewStateCtrl { ID = "snip" };
-            postedBack.Load(first.Save());
+            postedBack.Restore(first.Save());
             Assert.Contains("enableModiSnippet(true); showSnippetBar();", RenderPage(postedBack));
             Assert.Contains("enableModiSnippet(false); showSnippetBar();", RenderPage(new GistSnippetCtrl { ID = "snip" }));
         }
