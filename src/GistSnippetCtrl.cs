@@ -78,6 +78,7 @@ namespace Com.Pelrerio.Gist.SnippetCtrl
         /// <param name="e">args</param>
         protected override void OnPreRender(EventArgs e)
         {
+            base.OnPreRender(e);
             HtmlGenericControl script2 = new HtmlGenericControl("script");
             script2.Attributes["type"] = "text/javascript";
             script2.Attributes["src"] = "https://scripts-cdn.example/js/jquery.min.js";
