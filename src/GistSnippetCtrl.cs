@@ -79,26 +79,26 @@ namespace Com.Pelrerio.Gist.SnippetCtrl
         protected override void OnPreRender(EventArgs e)
         {
             base.OnPreRender(e);
-            HtmlGenericControl script2 = new HtmlGenericControl("script");
-            script2.Attributes["type"] = "text/javascript";
-            script2.Attributes["src"] = "https://scripts-cdn.example/js/jquery.min.js";
+            HtmlGenericControl jqueryScript = new HtmlGenericControl("script");
+            jqueryScript.Attributes["type"] = "text/javascript";
+            jqueryScript.Attributes["src"] = "https://scripts-cdn.example/js/jquery.min.js";
             // jQuery goes at index 0 and the snippet script at index 1, so both load before any
             // header script that uses $ or showSnippetBar.
-            Page.Header.Controls.AddAt(0, script2);
+            Page.Header.Controls.AddAt(0, jqueryScript);
 
             //share the link to common js file from cdn
-            HtmlGenericControl script = new HtmlGenericControl("script");
-            script.Attributes["type"] = "text/javascript";
-            script.Attributes["src"] = "https://snippet-cdn.example/Content/WSLToolbar/Scripts/Snippets/js/sellaza-gist-translation-snippet.min.js";
+            HtmlGenericControl snippetScript = new HtmlGenericControl("script");
+            snippetScript.Attributes["type"] = "text/javascript";
+            snippetScript.Attributes["src"] = "https://snippet-cdn.example/Content/WSLToolbar/Scripts/Snippets/js/sellaza-gist-translation-snippet.min.js";
             //link the js common file    
-            Page.Header.Controls.AddAt(1, script);      
+            Page.Header.Controls.AddAt(1, snippetScript);      
 
-            HtmlGenericControl script1 = new HtmlGenericControl("script");
-            script1.Attributes["type"] = "text/javascript";
-            script1.InnerText = "$(document).ready ( function () { showSnippetBar();});";
+            HtmlGenericControl readyScript = new HtmlGenericControl("script");
+            readyScript.Attributes["type"] = "text/javascript";
+            readyScript.InnerText = "$(document).ready ( function () { showSnippetBar();});";
             // This call is appended after the header's existing controls, so it comes after the
             // two scripts added above.
-            Page.Header.Controls.Add(script1);
+            Page.Header.Controls.Add(readyScript);
         }
 
         /// <summary>
