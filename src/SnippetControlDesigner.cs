@@ -63,12 +63,10 @@ namespace Com.Pelrerio.Gist.SnippetCtrl
             // designer.
             if (site.DesignMode)
             {
-                ComponentCollection Components = site.Container.Components; ;
-
                 int NoOfInstance = 0;
                 // Every component in the page container is counted, this one included, so a single
                 // control gives a count of one.
-                foreach (IComponent component in Components)
+                foreach (IComponent component in site.Container.Components)
                 {
                     // Only the exact type is matched, so a subclass of the control is not counted
                     // as another instance.
