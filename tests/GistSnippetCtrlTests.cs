@@ -2,7 +2,6 @@ using System.IO;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
-using Com.Pelrerio.Gist.SnippetCtrl;
 using Xunit;
 
 namespace Com.Pelrerio.Gist.SnippetCtrl.Tests
